@@ -411,7 +411,7 @@ public class AIController : MonoBehaviour
     }
     /// <summary>
     /// Makes this bot's move in normal play. A chosen set is played only if CheckCardInEventID
-    /// rates it other than TypeGame.Normal; anything else, including null or empty, becomes a pass.
+    /// rates it other than EventID.Normal; anything else, including null or empty, becomes a pass.
     /// </summary>
     IEnumerator PlayEnter()
     {
@@ -431,7 +431,7 @@ public class AIController : MonoBehaviour
             {
                 // The play goes through only when the checker accepts the set as a valid
                 // combination. Otherwise the bot passes.
-                if (CheckController.instance.CheckCardInEventID(listCardAiPlay) != TypeGame.Normal)
+                if (CheckController.instance.CheckCardInEventID(listCardAiPlay) != EventID.Normal)
                 {
 
                     // Order matters. PlayCard and TurnNext run before the hand is trimmed, and the
@@ -560,7 +560,7 @@ public class AIController : MonoBehaviour
         {
             if (listCardAiPlay.Count != 0)
             {
-                if (CheckController.instance.CheckCardInEventID(listCardAiPlay) != TypeGame.Normal)
+                if (CheckController.instance.CheckCardInEventID(listCardAiPlay) != EventID.Normal)
                 {
 
                     if (InitializeCard.instance.isGameOver == TypeGameOver.PlayContinue)
@@ -1315,9 +1315,9 @@ public class AIController : MonoBehaviour
             }
             else
             {
-                // Following. Non is the state before the seat has played this game. It counts as
+                // Following. None is the state before the seat has played this round. It counts as
                 // still able to play, the same as Played.
-                if (this.isPlayed == StatusPlayer.Played || this.isPlayed == StatusPlayer.Non)
+                if (this.isPlayed == StatusPlayer.Played || this.isPlayed == StatusPlayer.None)
                 {
                     if (_aiControl.LevelBot == TypeBot.Defense)
                     {
@@ -1824,7 +1824,7 @@ public class AIController : MonoBehaviour
             }
             else
             {
-                if (this.isPlayed == StatusPlayer.Played || this.isPlayed == StatusPlayer.Non)
+                if (this.isPlayed == StatusPlayer.Played || this.isPlayed == StatusPlayer.None)
                 {
                     // Blocking and its scoring are the same as in CheckList.
                     if (CheckController.instance.CheckAbleBlockListCard(lastCard))
@@ -2245,7 +2245,7 @@ public class AIController : MonoBehaviour
             {
                 // Following during the sweep. It blocks with the same bonus rules as CheckList,
                 // otherwise it plays any beating set and passes only when it has none.
-                if (this.isPlayed == StatusPlayer.Played || this.isPlayed == StatusPlayer.Non)
+                if (this.isPlayed == StatusPlayer.Played || this.isPlayed == StatusPlayer.None)
                 {
                     if (CheckController.instance.CheckAbleBlockListCard(lastCard))
                     {
