@@ -1353,6 +1353,7 @@ public class GameController : MonoBehaviour
                     TxtScoreAddPlayer2.text = "" + ListAIController[1].scoreAddInAGame.ToString();
                 }
                 ListAIController[1].score = ListAIController[1].score + ListAIController[1].scoreAddInAGame;
+                ListAIController[1].scoreAddInAGame = 0;
                 PanelBot2.SetActive(true);
                 InitializeCard.instance.SortCard(ListAIController[1]._listCard);
                 for (int i = 0; i < ListAIController[1]._listCard.Count; i++)

@@ -249,10 +249,10 @@ public class PlayerController : MonoBehaviour
 			}
 		}
 
-		// This runs when indexWin points at this seat. It forces GO and plays the celebration once
-		// through saveWin.
+		// This runs when idPlayerChatSam, the seat that broke the Sam, is this seat. It forces GO and
+		// plays the celebration once through saveWin.
 		if (InitializeCard.instance.isGameOver == TypeGameOver.ChatSam
-			&& InitializeCard.instance.indexWin == this._IndexPlayer)
+			&& GameController.instance.idPlayerChatSam == this._IndexPlayer)
 		{
 			this.isPlayed = StatusPlayer.GO;
 			if (!saveWin)
