@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// On each card of the human's hand. OnClickCard is what the card's button calls: on an empty
-/// selection it takes PlayerController's hint for the card, otherwise it adds or takes out the card
-/// alone. A selected card's face (child 0) stands raised.
+/// selection it takes PlayerController's hint for the card, otherwise, or with no hint, it adds or
+/// takes out the card alone. A selected card's face (child 0) stands raised.
 /// </summary>
 public class CardController : MonoBehaviour
 {
@@ -14,15 +14,19 @@ public class CardController : MonoBehaviour
     public void OnClickCard()
     {
         PlayerController player = PlayerController.instance;
-        List<OfflineBaseCard> suggest = null;
         if (player.listCardSelect.Count == 0)
         {
-            suggest = player.SuggestCardForPlayer(_OfflineCard);
-        }
-        if (suggest != null)
-        {
-            player.listCardTG = suggest;
-            player.SetUpListSelectCard();
+            List<OfflineBaseCard> suggest = player.SuggestCardForPlayer(_OfflineCard);
+            if (suggest != null)
+            {
+                player.listCardTG = suggest;
+                player.SetUpListSelectCard();
+            }
+            // A hint is applied once a turn (SetUpListSelectCard); past that the tap takes the card alone.
+            if (player.listCardSelect.Count == 0)
+            {
+                player.SelectCard(_OfflineCard, player.listCardSelect);
+            }
         }
         else if (player.listCardSelect.Exists(c => c.Index == _OfflineCard.Index))
         {

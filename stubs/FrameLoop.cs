@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's player loop: runs the frames of the scripts outside Unity.
-// Each Step is one frame: Start of behaviours that became active, FixedUpdate and Update of each
-// active behaviour, due coroutines, deferred destroys, a pending scene load, then Time.time moves
-// on by FrameTime. Scenes are built by code registered under their names (see MainPlayScene.cs).
+// Each Step is one frame: Start of behaviours that became active, then FixedUpdate and Update of
+// each active behaviour in turn, due coroutines, deferred destroys, a pending scene load, then
+// Time.time moves on by FrameTime. Scenes are built by code registered under their names (see MainPlayScene.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,6 +31,22 @@ namespace UnityEngine
         /// <summary>Loads the scene at the end of the frame, or at once between frames.</summary>
         public static void LoadLevel(string name) { pendingScene = name; }
 
+        /// <summary>
+        /// Runs a handler of a tap or button as Unity's event system does: an exception is logged
+        /// and the frames go on.
+        /// </summary>
+        public static void Click(Action handler)
+        {
+            try
+            {
+                handler();
+            }
+            catch (Exception e)
+            {
+                Report(e);
+            }
+        }
+
         /// <summary>Destroys every object and forgets the frames: a fresh engine.</summary>
         public static void Reset()
         {
@@ -49,16 +65,18 @@ namespace UnityEngine
         {
             LoadPendingScene();
             List<MonoBehaviour> behaviours = Behaviours();
+            // Those switched on by another's Start start on the next frame.
+            foreach (MonoBehaviour b in behaviours.FindAll(b => !b.started && Live(b)))
+            {
+                if (!Live(b)) continue;
+                b.started = true;
+                Send(b, "Start");
+            }
             foreach (MonoBehaviour b in behaviours)
             {
-                if (!b.started && Live(b))
-                {
-                    b.started = true;
-                    Send(b, "Start");
-                }
+                if (b.started && Live(b)) Send(b, "FixedUpdate");
+                if (b.started && Live(b)) Send(b, "Update");
             }
-            foreach (MonoBehaviour b in behaviours) if (b.started && Live(b)) Send(b, "FixedUpdate");
-            foreach (MonoBehaviour b in behaviours) if (b.started && Live(b)) Send(b, "Update");
             foreach (Coroutine c in coroutines.ToArray())
             {
                 if (!coroutines.Contains(c)) continue;

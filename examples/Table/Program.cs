@@ -82,7 +82,7 @@ static class Program
             {
                 if (int.TryParse(word, out int n) && n >= 1 && n <= player.PanelHand.childCount)
                 {
-                    player.PanelHand.GetChild(n - 1).GetComponent<CardController>().OnClickCard();
+                    FrameLoop.Click(player.PanelHand.GetChild(n - 1).GetComponent<CardController>().OnClickCard);
                 }
                 else
                 {
@@ -98,12 +98,12 @@ static class Program
             case "sam": Press(player.btnSAM, player.btnBaoSam); break;
             case "nosam": Press(player.btnHuySAM, player.btnHuySam); break;
             case "again": Press(game.btnPlayAgain, game.ContinueGame); break;
-            case "sort": player.SordCardPosition(); break;
-            case "fast": player.btnFinishQ(); break;
-            case "sound": game._btnSound(); break;
-            case "scores": game.ShowPanelScore(); break;
-            case "hidescores": game.hidePanelScore(); break;
-            case "menu": game.BackToMenu(); break;
+            case "sort": FrameLoop.Click(player.SordCardPosition); break;
+            case "fast": FrameLoop.Click(player.btnFinishQ); break;
+            case "sound": FrameLoop.Click(game._btnSound); break;
+            case "scores": FrameLoop.Click(game.ShowPanelScore); break;
+            case "hidescores": FrameLoop.Click(game.hidePanelScore); break;
+            case "menu": FrameLoop.Click(game.BackToMenu); break;
             case "esc": Input.Press(KeyCode.Escape); break;
             default: Console.WriteLine("Commands: card numbers, play, pass, sam, nosam, sort, fast, sound, scores, hidescores, menu, esc, again, quit."); break;
         }
@@ -111,7 +111,7 @@ static class Program
 
     static void Press(GameObject button, Action action)
     {
-        if (button.activeSelf) action();
+        if (button.activeSelf) FrameLoop.Click(action);
         else Console.WriteLine("That button is not showing.");
     }
 
