@@ -163,7 +163,8 @@ static class Program
         {
             IndexPlayed turn = turns[i];
             string cards = turn.IsPlay ? string.Join(" ", turn.ListCard.ConvertAll(c => c.Name)) : "";
-            Console.WriteLine(SeatName(turn.IDPlayer) + (turn.IsPlay ? " plays " + cards : " passes"));
+            bool you = turn.IDPlayer == 0;
+            Console.WriteLine(SeatName(turn.IDPlayer) + (turn.IsPlay ? (you ? " play " : " plays ") + cards : (you ? " pass" : " passes")));
         }
     }
 
@@ -175,9 +176,8 @@ static class Program
         Console.WriteLine("State: " + InitializeCard.instance.isGameOver + (game.IndexPlayerGame >= 0 ? "   Turn: " + SeatName(game.IndexPlayerGame) : ""));
         for (int seat = 0; seat < 4; seat++)
         {
-            float score = seat == 0 ? player.score : game.ListAIController[seat - 1].score;
             int left = seat == 0 ? player._listCard.Count : game.ListAIController[seat - 1]._listCard.Count;
-            Console.WriteLine("  Seat " + seat + ": " + SeatName(seat) + ", score " + score + ", " + left + " cards" + (seat == 0 ? "" : ", label " + game.lstTxtScore[seat].text));
+            Console.WriteLine("  Seat " + seat + ": " + SeatName(seat) + ", score " + game.lstTxtScore[seat].text + ", " + left + " cards");
         }
         Text[] changes = { game.TxtScoreAddPlayer0, game.TxtScoreAddPlayer1, game.TxtScoreAddPlayer2, game.TxtScoreAddPlayer3 };
         for (int seat = 0; seat < 4; seat++)
