@@ -12,6 +12,8 @@ public class CheckController : MonoBehaviour
 {
     public static CheckController instance;
 
+    // The parts of a Sam plan's name, at the index of their length or count. One or Single, any one
+    // card, is read as a straight of one.
     static readonly string[] straightParts = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine" };
     static readonly string[] pigParts = { "", "Pig", "DoublePig", "TriplePig" };
     static readonly string[] sameParts = { "", "Single", "Double", "Triple", "Quara" };

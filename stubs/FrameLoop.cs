@@ -12,7 +12,7 @@ namespace UnityEngine
     public static class FrameLoop
     {
         public const float FrameTime = 0.02f;
-        public static int frameCount;
+        internal static int frameCount;
         /// <summary>The last scene loaded, or null.</summary>
         public static string sceneName;
         /// <summary>Exceptions thrown by a script's message or coroutine, as Unity logs them.</summary>

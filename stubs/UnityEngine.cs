@@ -138,7 +138,7 @@ namespace UnityEngine
             get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
             set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
         }
-        public Transform parent { get { return parentTransform; } set { SetParent(value); } }
+        public Transform parent { get { return parentTransform; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
 
@@ -203,18 +203,16 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
         public static Color clear { get { return new Color(); } }
     }
 
     public class Sprite : Object { }
     public class AudioClip : Object { }
 
-    /// <summary>There is no sound device: a clip played once is only counted.</summary>
+    /// <summary>There is no sound device: nothing is heard.</summary>
     public class AudioSource : Behaviour
     {
-        public int playedCount;
-        public void PlayOneShot(AudioClip clip) { playedCount++; }
+        public void PlayOneShot(AudioClip clip) { }
     }
 
     public static class Time

@@ -9,6 +9,18 @@ public class GameTests : Table
     // Hands that fit no Sam plan and hold no instant win; the human holds the 3 of spades.
     static readonly string[] plain = { "3s 3c 7d 9h Kd", "4s 8c", "5d 6h", "10s Jc" };
 
+    /// <summary>
+    /// A game that the human, holding the 3 of spades alone, wins with its first play.
+    /// </summary>
+    void HumanGoesOut()
+    {
+        Start();
+        Deal("3s", "4s 8c 2c", "5d 5h 7c 7d 9s 9h Jd Jc Ks 2d", "10s Jc");
+        DeclineAndWaitForTurn();
+        Tap("3s");
+        FrameLoop.Click(player.CardPlay);
+    }
+
     [Fact]
     public void ANewGameDealsNamesTheBotsShowsTheHandAndOffersSamAfterFiveSeconds()
     {
@@ -148,11 +160,7 @@ public class GameTests : Table
     [Fact]
     public void TheHumanGoingOutEndsTheGameRevealsTheBotsAndOffersTheNextGame()
     {
-        Start();
-        Deal("3s", "4s 8c 2c", "5d 5h 7c 7d 9s 9h Jd Jc Ks 2d", "10s Jc");
-        DeclineAndWaitForTurn();
-        Tap("3s");
-        FrameLoop.Click(player.CardPlay);
+        HumanGoesOut();
         Run(0.1f);
         Assert.Equal(TypeGameOver.PlayEnd, InitializeCard.instance.isGameOver);
         Assert.Equal(new float[] { 35, -8, -25, -2 }, Scores());
@@ -204,11 +212,7 @@ public class GameTests : Table
     [Fact]
     public void ContinueDealsANewGameKeepingScoresAndNamesAndTheWinnerLeads()
     {
-        Start();
-        Deal("3s", "4s 8c 2c", "5d 6h", "10s Jc");
-        DeclineAndWaitForTurn();
-        Tap("3s");
-        FrameLoop.Click(player.CardPlay);
+        HumanGoesOut();
         RunUntil(() => game.btnPlayAgain.activeSelf);
         float[] scores = Scores();
         string name = Bot(2).nameBoss;
