@@ -38,19 +38,6 @@ public class GameTests : Table
     }
 
     [Fact]
-    public void DeclaringSamMakesTheHumanTheLeader()
-    {
-        Start();
-        Deal(plain);
-        RunUntil(() => player.btnSAM.activeSelf);
-        FrameLoop.Click(player.btnBaoSam);
-        RunUntil(() => player.listButon[1].activeSelf);
-        Assert.Equal(TypeGameOver.PlaySam, InitializeCard.instance.isGameOver);
-        Assert.Equal(0, game.idPlayerSam);
-        Assert.False(player.btnSAM.activeSelf);
-    }
-
-    [Fact]
     public void DecliningLetsABotWhoseHandFitsDeclareAndLeadItsPlanAndBeatingItIsChatSam()
     {
         Start();
@@ -191,13 +178,16 @@ public class GameTests : Table
     }
 
     [Fact]
-    public void AHumanSamThatNobodyBeatsPaysSixty()
+    public void TheHumanDeclaresSamLeadsAndGoingOutUnbeatenPaysSixty()
     {
         Start();
         Deal("2h 2d 3s", "4s 4c", "5d 6h", "10s Jc");
         RunUntil(() => player.btnSAM.activeSelf);
         FrameLoop.Click(player.btnBaoSam);
         RunUntil(() => player.listButon[1].activeSelf);
+        Assert.Equal(TypeGameOver.PlaySam, InitializeCard.instance.isGameOver);
+        Assert.Equal(0, game.idPlayerSam);
+        Assert.False(player.btnSAM.activeSelf);
         Tap("2h");
         FrameLoop.Click(player.CardPlay);
         Run(0.1f);
