@@ -136,8 +136,9 @@ public class CheckController : MonoBehaviour
     }
 
     /// <summary>
-    /// The first plan that the hand splits into exactly, reading each plan's name as its parts;
-    /// None when none fits.
+    /// The first plan that the hand splits into exactly, reading each plan's name as its parts,
+    /// the way AIController.CheckListForSam plays it out: the first part is the lowest straight of
+    /// its length, and a single Pig is the hand's last 2. None when none fits.
     /// </summary>
     public TypeSamAI CheckAbleSam(List<OfflineBaseCard> listCard)
     {
@@ -170,10 +171,12 @@ public class CheckController : MonoBehaviour
                 {
                     points.Add(place == 1 || place == 14 ? 11 : place == 2 ? 12 : place - 3);
                 }
-                if (points.TrueForAll(p => counts[p] > 0) && Take(counts, points, parts, next)) return true;
+                if (!points.TrueForAll(p => counts[p] > 0)) continue;
+                if (Take(counts, points, parts, next)) return true;
+                if (next == 0) break;
             }
         }
-        if (pigs > 0 && counts[12] >= pigs && Take(counts, Enumerable.Repeat(12, pigs).ToList(), parts, next)) return true;
+        if (pigs > 0 && (pigs == 1 ? counts[12] == 1 : counts[12] >= pigs) && Take(counts, Enumerable.Repeat(12, pigs).ToList(), parts, next)) return true;
         if (same > 1)
         {
             for (int point = 0; point < 12; point++)

@@ -106,6 +106,8 @@ public class CheckControllerTests : Cards
     [InlineData("4s 5d 6c 7h 8s 9d 10c Jh 2s 2h", TypeSamAI.Eight_DoublePig)]
     [InlineData("Ah 2c 3d 4s 5h 6s 7d 8c 9h 2s", TypeSamAI.Nine_One)]
     [InlineData("3s 3c 3d 7h 9s Jc Kd Ah 6h 10d", TypeSamAI.None)]
+    [InlineData("3s 4d 5c 5h 6s 6d 7c 8h 9s 10d", TypeSamAI.None)]
+    [InlineData("3h 4c 5d 9s 10c Jh Qs Kd 2s 2h", TypeSamAI.Five_DoublePig_Three)]
     public void CheckAbleSamFindsTheFirstPlanTheHandSplitsInto(string hand, TypeSamAI plan)
     {
         Assert.Equal(plan, check.CheckAbleSam(Hand(hand)));
