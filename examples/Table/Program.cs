@@ -68,7 +68,9 @@ static class Program
         GameController game = GameController.instance;
         if (game == null || game._playerControl == null) return false;
         PlayerController player = game._playerControl;
-        return player.btnSAM.activeSelf || player.btnHuySAM.activeSelf || player.listButon[1].activeSelf || game.btnPlayAgain.activeSelf;
+        // The declare buttons stay up after an instant win; only BaoSam waits for them.
+        bool declaring = (player.btnSAM.activeSelf || player.btnHuySAM.activeSelf) && InitializeCard.instance.isGameOver == TypeGameOver.BaoSam;
+        return declaring || player.listButon[1].activeSelf || game.btnPlayAgain.activeSelf;
     }
 
     static void Command(string line)
@@ -189,6 +191,8 @@ static class Program
         {
             if (revealed[i].activeSelf) Console.WriteLine("  Hand of " + SeatName(i + 1) + ": " + Cards(revealed[i].transform));
         }
+        // The scripts move the score panel 500 down onto the screen and back up above it.
+        Console.WriteLine("  Score panel: " + (game.panelScoreGO.transform.position.y < Screen.height ? "on the screen" : "above the screen"));
         Console.WriteLine("  On the table: " + Cards(game.PanelFirst) + (game.PanelSecond.childCount > 0 ? "   (under it: " + Cards(game.PanelSecond) + ")" : ""));
         List<string> hand = new List<string>();
         for (int i = 0; i < player.PanelHand.childCount; i++)
