@@ -674,7 +674,8 @@ public class GameController : MonoBehaviour
                 roomData = SaveLoadDataManager.LoadRoom().roomResume;
                 if (roomData.isGameOver == TypeGameOver.PlayEnd
                     || roomData.isGameOver == TypeGameOver.Sam
-                    || roomData.isGameOver == TypeGameOver.ChatSam)
+                    || roomData.isGameOver == TypeGameOver.ChatSam
+                    || roomData.isGameOver == TypeGameOver.ToiTrang)
                 {
                     StartContinue();
                 }

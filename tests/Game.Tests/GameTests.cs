@@ -142,6 +142,13 @@ public class GameTests : Table
         Assert.Equal(new float[] { -20, -20, 60, -20 }, Scores());
         Assert.Equal("4s 8c", Names(game.PanelBot1.transform));
         RunUntil(() => game.btnPlayAgain.activeSelf, 4);
+
+        FrameLoop.Click(game.BackToMenu);
+        Run(0.02f);
+        Start(TypePlay.Resume, freshSave: false);
+        Run(6);
+        Assert.Equal(new float[] { -20, -20, 60, -20 }, Scores());
+        Assert.Equal(TypeGameOver.BaoSam, InitializeCard.instance.isGameOver);
     }
 
     [Fact]
