@@ -2230,9 +2230,9 @@ public class AIController : MonoBehaviour
                         {
                             for (int i = 0; i < InitializeCard.instance.SelectTriperCard(_listCard).Length; i++)
                             {
-                                if (InitializeCard.instance.SelectDoubleCard(_listCard)[i][0].Point == 12)
+                                if (InitializeCard.instance.SelectTriperCard(_listCard)[i] != null && InitializeCard.instance.SelectTriperCard(_listCard)[i][0].Point == 12)
                                 {
-                                    return InitializeCard.instance.SelectDoubleCard(_listCard)[i];
+                                    return InitializeCard.instance.SelectTriperCard(_listCard)[i];
                                 }
                             }
                             return InitializeCard.instance.SelectDoubleCard(_listCard)[0];

@@ -58,6 +58,24 @@ public class GameTests : Table
     }
 
     [Fact]
+    public void ADeclaringBotLeadsItsTripleOfTwosBeforeThePairThatFollowsItsStraight()
+    {
+        Start();
+        Deal("3s 9c", "As", "4s 5d 6c 7h 8s 2s 2c 2d Js Jd", "Ks");
+        RunUntil(() => player.btnHuySAM.activeSelf);
+        FrameLoop.Click(player.btnHuySam);
+        RunUntil(() => player.listButon[2].activeSelf);
+        Assert.Equal("4s 5d 6c 7h 8s", Names(game.PanelFirst));
+        FrameLoop.Click(player.PassTurn);
+        RunUntil(() => player.listButon[2].activeSelf && game.PanelFirst.childCount != 5);
+        Assert.Equal("2s 2c 2d", Names(game.PanelFirst));
+        FrameLoop.Click(player.PassTurn);
+        RunUntil(() => InitializeCard.instance.isGameOver == TypeGameOver.Sam);
+        Run(0.1f);
+        Assert.Equal(new float[] { -20, -20, 60, -20 }, Scores());
+    }
+
+    [Fact]
     public void TheHumanTapsForAHintHasALowerCardRefusedAndPlaysOneThatBeatsTheTable()
     {
         Start();
