@@ -651,7 +651,7 @@ public class AIController : MonoBehaviour
             {
                 // Defense leads a Type1 set if its first card is at most 8, or if the hand is down
                 // to 5 cards. Otherwise it tries Type2, then Type4, then Type3, skipping Point 12
-                // sets while the hand is larger than 5.
+                // sets while the hand is larger than 5, and leads the Type1 set when none is left.
                 if (_aiControl.LevelBot == TypeBot.Defense)
                 {
                     if (CheckController.instance.SuggestListCardPlayFirstTurnType1(_listCard) != null)
@@ -704,9 +704,7 @@ public class AIController : MonoBehaviour
                                                         }
                                                         else
                                                         {
-                                                            // Null from here becomes a pass in PlayEnter, even
-                                                            // though this seat is leading.
-                                                            return null;
+                                                            return CheckController.instance.SuggestListCardPlayFirstTurnType1(_listCard);
                                                         }
                                                     }
                                                 }
@@ -719,7 +717,7 @@ public class AIController : MonoBehaviour
                                                 }
                                                 else
                                                 {
-                                                    return null;
+                                                    return CheckController.instance.SuggestListCardPlayFirstTurnType1(_listCard);
                                                 }
                                             }
                                         }
@@ -743,7 +741,7 @@ public class AIController : MonoBehaviour
                                                 }
                                                 else
                                                 {
-                                                    return null;
+                                                    return CheckController.instance.SuggestListCardPlayFirstTurnType1(_listCard);
                                                 }
                                             }
                                         }
@@ -760,7 +758,7 @@ public class AIController : MonoBehaviour
                                         }
                                         else
                                         {
-                                            return null;
+                                            return CheckController.instance.SuggestListCardPlayFirstTurnType1(_listCard);
                                         }
                                     }
                                 }
