@@ -56,6 +56,7 @@ public class PlayerController : MonoBehaviour
 	}
 	public void StartGamenew()
 	{
+		saveWin = false;
 		StartCoroutine(_InsCard()); 
 	}
 
@@ -63,7 +64,7 @@ public class PlayerController : MonoBehaviour
 	void FixedUpdate()
 	{
 		// FixedUpdate polls the shared game state every physics step, so every branch below must
-		// be safe to repeat; saveWin makes the win celebration start only once per controller.
+		// be safe to repeat; saveWin makes the win celebration start only once per game.
 		if ((InitializeCard.instance.isGameOver == TypeGameOver.ToiTrang)
 			&& CheckController.instance.CheckToiTrang(this._listCard))
 		{
