@@ -85,7 +85,7 @@ public class GameTests : Table
         Tap("3d");
         Assert.Equal("3d", Names(player.listCardSelect));
         FrameLoop.Click(player.CardPlay);
-        Run(0.02f);
+        Run(FrameLoop.FrameTime);
         Assert.Equal(3, player._listCard.Count);
         Assert.Equal(0, game.IndexPlayerGame);
         Tap("3d");
@@ -162,7 +162,7 @@ public class GameTests : Table
         RunUntil(() => game.btnPlayAgain.activeSelf, 4);
 
         FrameLoop.Click(game.BackToMenu);
-        Run(0.02f);
+        Run(FrameLoop.FrameTime);
         Start(TypePlay.Resume, freshSave: false);
         Run(6);
         Assert.Equal(new float[] { -20, -20, 60, -20 }, Scores());
@@ -253,7 +253,7 @@ public class GameTests : Table
         Run(0.5f);
         string bot = Bot(1).nameBoss;
         FrameLoop.Click(game.BackToMenu);
-        Run(0.02f);
+        Run(FrameLoop.FrameTime);
         Assert.Equal("Menu", FrameLoop.sceneName);
         Assert.True(File.Exists(Application.persistentDataPath + "/roomdata.dat"));
 
@@ -274,7 +274,7 @@ public class GameTests : Table
         Start();
         Run(0.1f);
         Input.Press(KeyCode.Escape);
-        Run(0.02f);
+        Run(FrameLoop.FrameTime);
         Assert.Equal("Menu", FrameLoop.sceneName);
         Assert.False(File.Exists(Application.persistentDataPath + "/roomdata.dat"));
 
