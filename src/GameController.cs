@@ -251,16 +251,15 @@ public class GameController : MonoBehaviour
     /// </summary>
     public void TurnNext(int index, int indexPlayer, List<OfflineBaseCard> listCard, bool isPlay, int indexPlayLast)
     {
-        IndexPlayed newPlayer = new IndexPlayed();
-        newPlayer.Index = index;
-        newPlayer.IDPlayer = indexPlayer;
-        newPlayer.ListCard = new List<OfflineBaseCard>();
+        IndexPlayed action = new IndexPlayed();
+        action.Index = index;
+        action.IDPlayer = indexPlayer;
         // The caller's list is stored by reference, not copied. Later changes to that list show up
         // in the saved turn history.
-        newPlayer.ListCard = listCard;
-        newPlayer.IsPlay = isPlay;
-        newPlayer.IndexPlayedLast = indexPlayLast;
-        listPlayInTurn.Add(newPlayer);
+        action.ListCard = listCard;
+        action.IsPlay = isPlay;
+        action.IndexPlayedLast = indexPlayLast;
+        listPlayInTurn.Add(action);
         if (CheckNewTurn() == true)
         {
             NewTurn();
