@@ -1324,10 +1324,8 @@ public class AIController : MonoBehaviour
                         // return null and the seat passes.
                         if (CheckController.instance.CheckAbleBlockListCard(lastCard))
                         {
-                            List<OfflineBaseCard> listCardAi = new List<OfflineBaseCard>();
-                            listCardAi = CheckController.instance.CheckBlockCard(_listCard, lastCard);
                             // CheckBlockCard is called again on each use. The block returned at
-                            // the end is the result of a fresh call, not listCardAi.
+                            // the end is the result of a fresh call.
                             if (CheckController.instance.CheckBlockCard(_listCard, lastCard) != null && CheckController.instance.CheckBlockCard(_listCard, lastCard).Count != 0)
                             {
                                 // Marks that a block happened in this round.
@@ -1517,8 +1515,6 @@ public class AIController : MonoBehaviour
                     {
                         if (CheckController.instance.CheckAbleBlockListCard(lastCard))
                         {
-                            List<OfflineBaseCard> listCardAi = new List<OfflineBaseCard>();
-                            listCardAi = CheckController.instance.CheckBlockCard(_listCard, lastCard);
                             if (CheckController.instance.CheckBlockCard(_listCard, lastCard) != null && CheckController.instance.CheckBlockCard(_listCard, lastCard).Count != 0)
                             {
                                 GameController.instance.isChatInTurn = true;
@@ -1592,8 +1588,6 @@ public class AIController : MonoBehaviour
                     {
                         if (CheckController.instance.CheckAbleBlockListCard(lastCard))
                         {
-                            List<OfflineBaseCard> listCardAi = new List<OfflineBaseCard>();
-                            listCardAi = CheckController.instance.CheckBlockCard(_listCard, lastCard);
                             if (CheckController.instance.CheckBlockCard(_listCard, lastCard) != null && CheckController.instance.CheckBlockCard(_listCard, lastCard).Count != 0)
                             {
                                 GameController.instance.isChatInTurn = true;
@@ -1827,8 +1821,6 @@ public class AIController : MonoBehaviour
                     // Blocking and its scoring are the same as in CheckList.
                     if (CheckController.instance.CheckAbleBlockListCard(lastCard))
                     {
-                        List<OfflineBaseCard> listCardAi = new List<OfflineBaseCard>();
-                        listCardAi = CheckController.instance.CheckBlockCard(_listCard, lastCard);
                         if (CheckController.instance.CheckBlockCard(_listCard, lastCard) != null && CheckController.instance.CheckBlockCard(_listCard, lastCard).Count != 0)
                         {
                             GameController.instance.isChatInTurn = true;
@@ -2247,8 +2239,6 @@ public class AIController : MonoBehaviour
                 {
                     if (CheckController.instance.CheckAbleBlockListCard(lastCard))
                     {
-                        List<OfflineBaseCard> listCardAi = new List<OfflineBaseCard>();
-                        listCardAi = CheckController.instance.CheckBlockCard(_listCard, lastCard);
                         if (CheckController.instance.CheckBlockCard(_listCard, lastCard) != null && CheckController.instance.CheckBlockCard(_listCard, lastCard).Count != 0)
                         {
                             // Same block scoring as CheckList: 20 against a Point 12 play, 40

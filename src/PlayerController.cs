@@ -1309,8 +1309,7 @@ public class PlayerController : MonoBehaviour
 			// there means no suggestion.
 			if (CheckController.instance.CheckAbleBlockListCard(lastCard))
 			{
-				List<OfflineBaseCard> listCardHighter = new List<OfflineBaseCard>();
-				listCardHighter = CheckController.instance.CheckBlockCard(this._listCard, this.lastCard, card);
+				List<OfflineBaseCard> listCardHighter = CheckController.instance.CheckBlockCard(this._listCard, this.lastCard, card);
 				if (listCardHighter != null)
                 {
 					this._HaveSuggestCard = true;
@@ -1341,7 +1340,6 @@ public class PlayerController : MonoBehaviour
 			if (!_isSelectTG && listCardTG != null && listCardTG.Count != 0)
 			{
 				_isSelectTG = true;
-				listCardSelect = new List<OfflineBaseCard>();
 				listCardSelect = listCardTG;
 			}
 		}
